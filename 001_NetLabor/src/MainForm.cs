@@ -22,6 +22,60 @@ namespace NetLabor
         public static string fue = "/+6uLc6MiNR5Mabx9UrkbA==";
         public static string fpe = "NeviGz0lk3ykH/CXykAjMVzodXXIHhXnJCdEomVJuTQ=";
 
+        PictureBox[] topMenu;
+        PictureBox[] leftMenu;
+        Panel[] pages;
+        PictureBox[] pictureBoxes = new PictureBox[18];
+        ArrayList pictures = new ArrayList();
+        int firstDisplayedPicture = 0;
+        string extraInfo = "";
+        XmlElement savedOrders = new XmlDocument().CreateElement("ORDERS");
+        int maxSavedOrder = 0;
+        int displayedOrder = 0;
+        bool uploadInProgress = false;
+        Statusz statuszWnd = new Statusz();
+        ArrayList errorLog = new ArrayList();
+        string errorLogFile = "NetLabor_hibanaplo_" + DateTime.Now.ToString("yyMMdd_HHmmss") + ".log";
+
+        int pictureCount
+        {
+            get { return pictures.Count; }
+        }
+
+        public MainForm()
+        {
+            InitializeComponent();
+            // Switched on only after InitializeComponent has set its Form and the background.
+            regionManager1.Active = true;
+
+            topMenu = new PictureBox[] { pBoxSzemelyesAdatok, pBoxLeadottRendelesek };
+            leftMenu = new PictureBox[] { pBoxKivalasztas, pBoxParameterek, pBoxFeltetelek };
+            pages = new Panel[] { pUdvozlo, pSzemelyesAdatok, pKivalasztas, pParameterek, pFeltetelek, pLeadott };
+            for (int i = 0; i < pictureBoxes.Length; i++)
+            {
+                pictureBoxes[i] = new PictureBox();
+                pictureBoxes[i].Bounds = new Rectangle(10 + i % 6 * 110, 40 + i / 6 * 110, 100, 100);
+                pictureBoxes[i].SizeMode = PictureBoxSizeMode.Zoom;
+                pictureBoxes[i].ErrorImage = Properties.Resources.kepHely;
+                pictureBoxes[i].Image = pictureBoxes[i].ErrorImage;
+                pKivalasztas.Controls.Add(pictureBoxes[i]);
+            }
+
+            string profil = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Fujifilm\\NetLabor\\";
+            partnerSettings.FileName = profil + "partnerSettings.xml";
+            partnerSettings.Read();
+            lbSzallitasiFeltetelek.Text = szallitasiFeltetelek.CurrentValue;
+            extraInfo = arInfo.CurrentValue;
+            sFTP.ServerAddress = new Uri(Program.home).Host;
+            sFTP.UserName = ftpFelhasznalo.CurrentValue;
+            sFTP.Password = ftpJelszo.CurrentValue;
+
+            completedOrders.FileName = profil + "userSettings.xml";
+            completedOrders.Read();
+            savedOrders.InnerXml = usOrders.CurrentValue;
+            refreshLeadott();
+        }
+
         /// <summary>
         /// Ends the current order on the server: sends the error log, reconnects in passive mode
         /// and removes entries from the order folder. Errors from sending the log, closing and
@@ -276,6 +330,80 @@ namespace NetLabor
             pBoxClose_MouseClick(sender, null);
         }
 
+        private void pBoxClose_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.Close();
+        }
+
+        private void topMenu_MouseEnter(object sender, EventArgs e)
+        {
+            Program.menuOver(sender, topMenu, leftMenu);
+        }
+
+        private void topMenu_MouseLeave(object sender, EventArgs e)
+        {
+            Program.menuOut(sender, topMenu, leftMenu);
+        }
+
+        private void leftMenu_MouseEnter(object sender, EventArgs e)
+        {
+            Program.leftMenuOver(sender, topMenu, leftMenu);
+        }
+
+        private void leftMenu_MouseLeave(object sender, EventArgs e)
+        {
+            Program.leftMenuOut(sender, topMenu, leftMenu);
+        }
+
+        private void gomb_MouseEnter(object sender, EventArgs e)
+        {
+            Program.buttonOver(sender);
+        }
+
+        private void gomb_MouseLeave(object sender, EventArgs e)
+        {
+            Program.buttonOut(sender);
+        }
+
+        private void topClick(object sender, EventArgs e)
+        {
+            Program.topMenuClick(sender, topMenu, leftMenu);
+            showPage((PictureBox)sender);
+        }
+
+        private void leftClick(object sender, EventArgs e)
+        {
+            Program.leftMenuClick(sender, topMenu, leftMenu);
+            showPage((PictureBox)sender);
+        }
+
+        /// <summary>
+        /// Marks the menu item and shows the page named by its Tag. The submitted orders page
+        /// shows the displayed order when it opens.
+        /// </summary>
+        void showPage(PictureBox menuItem)
+        {
+            menuItem.Image = menuItem.ErrorImage;
+            foreach (Panel page in pages)
+            {
+                page.Visible = page.Name == menuItem.Tag.ToString();
+            }
+            if (pLeadott.Visible)
+                refreshLeadott();
+        }
+
+        void VisitLink(string link)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(link);
+            }
+            catch (Exception exc)
+            {
+                Program.writeException("Link nem elérhető: " + link, exc);
+            }
+        }
+
         #region leadottformroutineok
 
         void loadLeadottRendelesek()
@@ -384,6 +512,19 @@ namespace NetLabor
             }
         }
 
+        /// <summary>
+        /// Shows the displayed order; the paging and delete buttons show only while there are orders.
+        /// </summary>
+        void refreshLeadott()
+        {
+            loadLeadottRendelesek();
+            pBoxLeadottElso.Visible = maxSavedOrder > 0;
+            pBoxLeadottElozo.Visible = maxSavedOrder > 0;
+            pBoxLeadottKovetkezo.Visible = maxSavedOrder > 0;
+            pBoxLeadottUtolso.Visible = maxSavedOrder > 0;
+            pbLeadottTorles.Visible = maxSavedOrder > 0;
+        }
+
         void pBoxMinimalizalas_Click(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Minimized;
@@ -451,6 +592,82 @@ namespace NetLabor
                 refreshPictures();
             }
         }
+
+        /// <summary>
+        /// Shows the 18 pictures from firstDisplayedPicture scaled down; an empty slot shows its
+        /// ErrorImage.
+        /// </summary>
+        void refreshPictures()
+        {
+            for (int i = 0; i < pictureBoxes.Length; i++)
+            {
+                PictureBox box = pictureBoxes[i];
+                if (box.Image != box.ErrorImage)
+                    box.Image.Dispose();
+                box.Image = box.ErrorImage;
+                if (firstDisplayedPicture + i < pictureCount)
+                {
+                    try
+                    {
+                        using (Image kep = Image.FromFile((string)pictures[firstDisplayedPicture + i]))
+                        {
+                            box.Image = new Bitmap(kep, box.Width, Math.Max(1, kep.Height * box.Width / kep.Width));
+                        }
+                    }
+                    catch (Exception exc)
+                    {
+                        Program.writeException("Kép nem tölthető be: " + pictures[firstDisplayedPicture + i], exc);
+                    }
+                }
+            }
+            refreshOldalszam();
+        }
+
+        private void pBoxKepHozzaadas_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                pictures.AddRange(openFileDialog1.FileNames);
+                refreshPictures();
+                changeKivalasztasGombStatusz(pictureCount > 18);
+            }
+        }
+
+        void pBoxKivalasztasElso_Click(object sender, EventArgs e)
+        {
+            if (pictureCount > 0)
+            {
+                firstDisplayedPicture = 0;
+                refreshPictures();
+            }
+        }
+
+        void pBoxKivalasztasElozo_Click(object sender, EventArgs e)
+        {
+            if (firstDisplayedPicture > 17)
+            {
+                firstDisplayedPicture -= 18;
+                refreshPictures();
+            }
+        }
+
+        void pBoxKivalaszatsKovetkezo_Click(object sender, EventArgs e)
+        {
+            if (firstDisplayedPicture + 18 < pictureCount)
+            {
+                firstDisplayedPicture += 18;
+                refreshPictures();
+            }
+        }
+
+        void pBoxKivalasztasUtolso_Click(object sender, EventArgs e)
+        {
+            if (pictureCount > 0)
+            {
+                firstDisplayedPicture = (pictureCount - 1) / 18 * 18;
+                refreshPictures();
+            }
+        }
         #endregion
 
         #region parameterekformroutineok
@@ -476,12 +693,12 @@ namespace NetLabor
         public void refreshOldalszam()
         {
             int oldalszam = 1;
-            // Page count is pictureCount / 18 + 1, so 40 pictures give 3 pages. Current page is
+            // Page count is (pictureCount - 1) / 18 + 1, so 40 pictures give 3 pages and 36 give 2. Current page is
             // (first + 1) / 18 + 1, so first = 18 gives page 2. The label shows the total before
             // the current page.
             if (pictureCount > 18)
             {
-                oldalszam = pictureCount / 18 + 1;
+                oldalszam = (pictureCount - 1) / 18 + 1;
             }
             int aktualis = 1;
             if (firstDisplayedPicture > 17)
@@ -591,6 +808,179 @@ namespace NetLabor
             }
         }
 #endregion
+
+        /// <summary>
+        /// Sends the order: checks the connection, creates the partner, order and pictures folders
+        /// on the FTP server, uploads userinfo.txt, the pictures and osszesito.txt, then records the
+        /// order among the submitted orders. A failed upload cancels the order on the server.
+        /// </summary>
+        private void pbOke_Click(object sender, EventArgs e)
+        {
+            if (uploadInProgress)
+                return;
+            if (pictureCount == 0)
+            {
+                MessageBox.Show("Nincs kiválasztott kép a rendeléshez!");
+                return;
+            }
+            uploadInProgress = true;
+            pbOke.Enabled = false;
+            if (statuszWnd.IsDisposed)
+                statuszWnd = new Statusz();
+            statuszWnd.rtbStatusz.Clear();
+            statuszWnd.progressBar.Visible = true;
+            statuszWnd.progressBarFile.Visible = true;
+            statuszWnd.Show();
+            if (!bgRefresh.IsBusy)
+                bgRefresh.RunWorkerAsync();
+
+            if (!Program.checkConnection(statuszWnd.rtbStatusz, true))
+            {
+                errorFinishOrder(statuszWnd);
+                pbOke.Enabled = true;
+                return;
+            }
+
+            int kepSzam;
+            int.TryParse(lKepSzam.Text, out kepSzam);
+            string partnerKonyvtar = partnerFTP.CurrentValue;
+            string orderId = DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            string rendelesKonyvtar = "~/" + partnerKonyvtar + "/" + orderId;
+            try
+            {
+                sFTP.ConnectMode = FTPConnectMode.PASV;
+                sFTP.Connect();
+            }
+            catch (Exception exc)
+            {
+                addToErrorLog("CONNECT: " + exc.ToString(), false);
+            }
+            // Each call leaves the folder it made as the working directory.
+            if (!createFTPDirectory("~", partnerKonyvtar, "Partner konyvtar", sFTP, statuszWnd.rtbStatusz, pbOke)
+                || !createFTPDirectory("~/" + partnerKonyvtar, orderId, "Rendeles konyvtar", sFTP, statuszWnd.rtbStatusz, pbOke)
+                || !createFTPDirectory(rendelesKonyvtar, kepSzam + "db", "Kep konyvtar", sFTP, statuszWnd.rtbStatusz, pbOke))
+            {
+                errorFinishOrder(statuszWnd);
+                return;
+            }
+
+            try
+            {
+                string userinfo = Path.Combine(Path.GetTempPath(), "userinfo.txt");
+                File.WriteAllText(userinfo, "Név: " + tbNev.Text + "\r\nCím: " + tbCim.Text + "\r\nTelefon: " + tbTelefon.Text + "\r\nE-mail: " + tbEmail.Text + "\r\n");
+                uploadOrderFile(userinfo, rendelesKonyvtar + "/userinfo.txt");
+
+                string osszesito = "Dátum: " + orderId + "\r\nPartner: " + partnerNev.CurrentValue + "\r\nPéldányszám: " + kepSzam + "\r\nDarabszám: " + pictureCount * kepSzam + "\r\n";
+                statuszWnd.progressBar.Position = 0;
+                statuszWnd.progressBar.PositionMax = pictureCount;
+                foreach (string kep in pictures)
+                {
+                    string nev = ConvertName(Path.GetFileName(kep));
+                    uploadOrderFile(kep, nev);
+                    osszesito += nev + "\r\n";
+                    statuszWnd.progressBar.Position = statuszWnd.progressBar.Position + 1;
+                    statuszWnd.progressBar.Text = statuszWnd.progressBar.Position + "/" + pictureCount + " kép";
+                }
+                string osszesitoFile = Path.Combine(Path.GetTempPath(), "osszesito.txt");
+                File.WriteAllText(osszesitoFile, osszesito);
+                uploadOrderFile(osszesitoFile, rendelesKonyvtar + "/osszesito.txt");
+            }
+            catch (Exception exc)
+            {
+                addToErrorLog("UPLOAD: " + rendelesKonyvtar + " | " + exc.ToString(), false);
+                statuszWnd.rtbStatusz.Text += "Sikertelen!\r\n";
+                cancelCurrentOrder(partnerKonyvtar, orderId);
+                errorFinishOrder(statuszWnd);
+                pbOke.Enabled = true;
+                return;
+            }
+            sFTP.Close();
+
+            maxSavedOrder++;
+            XmlNode order = savedOrders.AppendChild(savedOrders.OwnerDocument.CreateElement("ORDER"));
+            addXmlElement(order, "ID", maxSavedOrder.ToString());
+            addXmlElement(order, "DATE", orderId);
+            addXmlElement(order, "PARTNER", partnerNev.CurrentValue);
+            addXmlElement(order, "SUMPIECE", (pictureCount * kepSzam).ToString());
+            XmlNode items = addXmlElement(order, "ITEMS", "");
+            foreach (string kep in pictures)
+            {
+                addXmlElement(items, "ITEM", Path.GetFileName(kep));
+            }
+            usOrders.CurrentValue = savedOrders.InnerXml;
+            completedOrders.Write();
+            displayedOrder = maxSavedOrder;
+            refreshLeadott();
+
+            statuszWnd.progressBar.Visible = false;
+            statuszWnd.progressBarFile.Visible = false;
+            uploadInProgress = false;
+            pictures.Clear();
+            firstDisplayedPicture = 0;
+            refreshPictures();
+            changeKivalasztasGombStatusz(pictureCount > 18);
+            pbOke.Enabled = true;
+            new tenkjuForm().ShowDialog();
+        }
+
+        /// <summary>
+        /// Uploads one file of the order; progressBarFile counts its 8 kByte steps.
+        /// </summary>
+        void uploadOrderFile(string localFile, string remoteFile)
+        {
+            statuszWnd.rtbStatusz.Text += Path.GetFileName(remoteFile) + " feltöltése...\r\n";
+            statuszWnd.progressBarFile.Position = 0;
+            statuszWnd.progressBarFile.PositionMax = (int)(new FileInfo(localFile).Length / 8192);
+            sFTP.UploadFile(localFile, remoteFile);
+            statuszWnd.rtbStatusz.Text += "Sikeres.\r\n";
+            statuszWnd.rtbStatusz.ScrollToCaret();
+        }
+
+        XmlNode addXmlElement(XmlNode parent, string name, string value)
+        {
+            XmlNode node = parent.AppendChild(parent.OwnerDocument.CreateElement(name));
+            node.InnerText = value;
+            return node;
+        }
+
+        /// <summary>
+        /// Adds the entry with its time to the error log kept while the program runs and to the
+        /// program log; with save it is written to the error-log file at once.
+        /// </summary>
+        void addToErrorLog(string entry, bool save)
+        {
+            string sor = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " | " + entry;
+            errorLog.Add(sor);
+            Program.writeLog(sor);
+            if (save)
+                saveErrorLog();
+        }
+
+        void saveErrorLog()
+        {
+            File.WriteAllLines(Program.strLogPath + errorLogFile, (string[])errorLog.ToArray(typeof(string)));
+        }
+
+        /// <summary>
+        /// Saves the error log and uploads it into the partner's folder on the FTP server. A
+        /// failure is only written to the program log.
+        /// </summary>
+        void sendErrorLog()
+        {
+            try
+            {
+                saveErrorLog();
+                try { sFTP.Close(); }
+                catch (Exception) { }
+                sFTP.ConnectMode = FTPConnectMode.PASV;
+                sFTP.Connect();
+                sFTP.UploadFile(Program.strLogPath + errorLogFile, "~/" + partnerFTP.CurrentValue + "/hibanaplo_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".log");
+            }
+            catch (Exception exc)
+            {
+                Program.writeException("Hibanapló küldése sikertelen.", exc);
+            }
+        }
 
         private void pBoxLeftMenu_Click(object sender, EventArgs e)
         {

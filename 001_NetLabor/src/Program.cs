@@ -67,8 +67,8 @@ namespace NetLabor
                 }
                 // These assignments always override the log and thumbnail folders read from the
                 // registry, so only the install folder from the registry is actually used.
-                strLogPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Fujifilm\\Netlabor\\Log\\"; 
-                thumbPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Fujifilm\\Netlabor\\Thumbnail\\";
+                strLogPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Fujifilm\\NetLabor\\Log\\"; 
+                thumbPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Fujifilm\\NetLabor\\Thumbnail\\";
 
                 // Check if strLogPath and thumbpath exists
                 System.IO.DirectoryInfo Di = new System.IO.DirectoryInfo(strLogPath);

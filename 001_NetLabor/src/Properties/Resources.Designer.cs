@@ -46,5 +46,47 @@ namespace NetLabor.Properties {
                 resourceCulture = value;
             }
         }
+        
+        internal static System.Drawing.Bitmap menu {
+            get {
+                object obj = ResourceManager.GetObject("menu", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap menuAktiv {
+            get {
+                object obj = ResourceManager.GetObject("menuAktiv", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap gomb {
+            get {
+                object obj = ResourceManager.GetObject("gomb", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap gombAktiv {
+            get {
+                object obj = ResourceManager.GetObject("gombAktiv", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap gombTiltott {
+            get {
+                object obj = ResourceManager.GetObject("gombTiltott", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap kepHely {
+            get {
+                object obj = ResourceManager.GetObject("kepHely", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
