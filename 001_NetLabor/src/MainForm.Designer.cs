@@ -181,6 +181,7 @@ namespace NetLabor
             this.pBoxSzemelyesAdatok.Location = new System.Drawing.Point(220, 15);
             this.pBoxSzemelyesAdatok.Name = "pBoxSzemelyesAdatok";
             this.pBoxSzemelyesAdatok.Size = new System.Drawing.Size(150, 32);
+            this.pBoxSzemelyesAdatok.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxSzemelyesAdatok.Tag = "pSzemelyesAdatok";
             this.pBoxSzemelyesAdatok.MouseLeave += new System.EventHandler(this.topMenu_MouseLeave);
             this.pBoxSzemelyesAdatok.Click += new System.EventHandler(this.topClick);
@@ -194,6 +195,7 @@ namespace NetLabor
             this.pBoxLeadottRendelesek.Location = new System.Drawing.Point(380, 15);
             this.pBoxLeadottRendelesek.Name = "pBoxLeadottRendelesek";
             this.pBoxLeadottRendelesek.Size = new System.Drawing.Size(150, 32);
+            this.pBoxLeadottRendelesek.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxLeadottRendelesek.Tag = "pLeadott";
             this.pBoxLeadottRendelesek.MouseLeave += new System.EventHandler(this.topMenu_MouseLeave);
             this.pBoxLeadottRendelesek.Click += new System.EventHandler(this.topClick);
@@ -207,6 +209,7 @@ namespace NetLabor
             this.pBoxKivalasztas.Location = new System.Drawing.Point(24, 82);
             this.pBoxKivalasztas.Name = "pBoxKivalasztas";
             this.pBoxKivalasztas.Size = new System.Drawing.Size(162, 44);
+            this.pBoxKivalasztas.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxKivalasztas.Tag = "pKivalasztas";
             this.pBoxKivalasztas.MouseLeave += new System.EventHandler(this.leftMenu_MouseLeave);
             this.pBoxKivalasztas.Click += new System.EventHandler(this.leftClick);
@@ -220,6 +223,7 @@ namespace NetLabor
             this.pBoxParameterek.Location = new System.Drawing.Point(24, 136);
             this.pBoxParameterek.Name = "pBoxParameterek";
             this.pBoxParameterek.Size = new System.Drawing.Size(162, 44);
+            this.pBoxParameterek.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxParameterek.Tag = "pParameterek";
             this.pBoxParameterek.MouseLeave += new System.EventHandler(this.leftMenu_MouseLeave);
             this.pBoxParameterek.Click += new System.EventHandler(this.leftClick);
@@ -233,6 +237,7 @@ namespace NetLabor
             this.pBoxFeltetelek.Location = new System.Drawing.Point(24, 190);
             this.pBoxFeltetelek.Name = "pBoxFeltetelek";
             this.pBoxFeltetelek.Size = new System.Drawing.Size(162, 44);
+            this.pBoxFeltetelek.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxFeltetelek.Tag = "pFeltetelek";
             this.pBoxFeltetelek.MouseLeave += new System.EventHandler(this.leftMenu_MouseLeave);
             this.pBoxFeltetelek.Click += new System.EventHandler(this.leftClick);
@@ -244,6 +249,7 @@ namespace NetLabor
             this.pBoxLeftMenu.Location = new System.Drawing.Point(12, 70);
             this.pBoxLeftMenu.Name = "pBoxLeftMenu";
             this.pBoxLeftMenu.Size = new System.Drawing.Size(186, 176);
+            this.pBoxLeftMenu.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxLeftMenu.Click += new System.EventHandler(this.pBoxLeftMenu_Click);
             //
             // pBoxClose
@@ -254,6 +260,7 @@ namespace NetLabor
             this.pBoxClose.Location = new System.Drawing.Point(856, 12);
             this.pBoxClose.Name = "pBoxClose";
             this.pBoxClose.Size = new System.Drawing.Size(28, 28);
+            this.pBoxClose.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxClose.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxClose.Click += new System.EventHandler(this.pBoxClose_Click);
             this.pBoxClose.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -266,6 +273,7 @@ namespace NetLabor
             this.pBoxMinimalizalas.Location = new System.Drawing.Point(820, 12);
             this.pBoxMinimalizalas.Name = "pBoxMinimalizalas";
             this.pBoxMinimalizalas.Size = new System.Drawing.Size(28, 28);
+            this.pBoxMinimalizalas.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxMinimalizalas.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxMinimalizalas.Click += new System.EventHandler(this.pBoxMinimalizalas_Click);
             this.pBoxMinimalizalas.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -279,6 +287,7 @@ namespace NetLabor
             this.pictureBox21.Location = new System.Drawing.Point(24, 520);
             this.pictureBox21.Name = "pictureBox21";
             this.pictureBox21.Size = new System.Drawing.Size(162, 50);
+            this.pictureBox21.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox21.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pictureBox21.Click += new System.EventHandler(this.pictureBox21_Click);
             this.pictureBox21.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -324,6 +333,7 @@ namespace NetLabor
             this.WelcomeOK.Location = new System.Drawing.Point(20, 80);
             this.WelcomeOK.Name = "WelcomeOK";
             this.WelcomeOK.Size = new System.Drawing.Size(100, 32);
+            this.WelcomeOK.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.WelcomeOK.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.WelcomeOK.Click += new System.EventHandler(this.WelcomeOK_Click);
             this.WelcomeOK.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -417,6 +427,7 @@ namespace NetLabor
             this.pBoxKepHozzaadas.Location = new System.Drawing.Point(10, 380);
             this.pBoxKepHozzaadas.Name = "pBoxKepHozzaadas";
             this.pBoxKepHozzaadas.Size = new System.Drawing.Size(120, 32);
+            this.pBoxKepHozzaadas.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxKepHozzaadas.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxKepHozzaadas.Click += new System.EventHandler(this.pBoxKepHozzaadas_Click);
             this.pBoxKepHozzaadas.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -429,6 +440,7 @@ namespace NetLabor
             this.pBoxKivalasztasElso.Location = new System.Drawing.Point(200, 380);
             this.pBoxKivalasztasElso.Name = "pBoxKivalasztasElso";
             this.pBoxKivalasztasElso.Size = new System.Drawing.Size(40, 32);
+            this.pBoxKivalasztasElso.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxKivalasztasElso.Visible = false;
             this.pBoxKivalasztasElso.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxKivalasztasElso.Click += new System.EventHandler(this.pBoxKivalasztasElso_Click);
@@ -442,6 +454,7 @@ namespace NetLabor
             this.pBoxKivalasztasElozo.Location = new System.Drawing.Point(250, 380);
             this.pBoxKivalasztasElozo.Name = "pBoxKivalasztasElozo";
             this.pBoxKivalasztasElozo.Size = new System.Drawing.Size(40, 32);
+            this.pBoxKivalasztasElozo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxKivalasztasElozo.Visible = false;
             this.pBoxKivalasztasElozo.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxKivalasztasElozo.Click += new System.EventHandler(this.pBoxKivalasztasElozo_Click);
@@ -462,6 +475,7 @@ namespace NetLabor
             this.pBoxKivalaszatsKovetkezo.Location = new System.Drawing.Point(400, 380);
             this.pBoxKivalaszatsKovetkezo.Name = "pBoxKivalaszatsKovetkezo";
             this.pBoxKivalaszatsKovetkezo.Size = new System.Drawing.Size(40, 32);
+            this.pBoxKivalaszatsKovetkezo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxKivalaszatsKovetkezo.Visible = false;
             this.pBoxKivalaszatsKovetkezo.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxKivalaszatsKovetkezo.Click += new System.EventHandler(this.pBoxKivalaszatsKovetkezo_Click);
@@ -475,6 +489,7 @@ namespace NetLabor
             this.pBoxKivalasztasUtolso.Location = new System.Drawing.Point(450, 380);
             this.pBoxKivalasztasUtolso.Name = "pBoxKivalasztasUtolso";
             this.pBoxKivalasztasUtolso.Size = new System.Drawing.Size(40, 32);
+            this.pBoxKivalasztasUtolso.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxKivalasztasUtolso.Visible = false;
             this.pBoxKivalasztasUtolso.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxKivalasztasUtolso.Click += new System.EventHandler(this.pBoxKivalasztasUtolso_Click);
@@ -488,6 +503,7 @@ namespace NetLabor
             this.pBoxKivalsztasTovabb.Location = new System.Drawing.Point(560, 500);
             this.pBoxKivalsztasTovabb.Name = "pBoxKivalsztasTovabb";
             this.pBoxKivalsztasTovabb.Size = new System.Drawing.Size(100, 32);
+            this.pBoxKivalsztasTovabb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxKivalsztasTovabb.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxKivalsztasTovabb.Click += new System.EventHandler(this.pBoxKivalsztasTovabb_Click);
             this.pBoxKivalsztasTovabb.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -526,6 +542,7 @@ namespace NetLabor
             this.pBoxParameterekVissza.Location = new System.Drawing.Point(20, 500);
             this.pBoxParameterekVissza.Name = "pBoxParameterekVissza";
             this.pBoxParameterekVissza.Size = new System.Drawing.Size(100, 32);
+            this.pBoxParameterekVissza.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxParameterekVissza.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxParameterekVissza.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pBoxParameterekVissza_MouseClick);
             this.pBoxParameterekVissza.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -538,6 +555,7 @@ namespace NetLabor
             this.pboxParameterekTovabb.Location = new System.Drawing.Point(560, 500);
             this.pboxParameterekTovabb.Name = "pboxParameterekTovabb";
             this.pboxParameterekTovabb.Size = new System.Drawing.Size(100, 32);
+            this.pboxParameterekTovabb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pboxParameterekTovabb.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pboxParameterekTovabb.Click += new System.EventHandler(this.pboxParameterekTovabb_Click);
             this.pboxParameterekTovabb.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pboxParameterekTovabb_MouseClick);
@@ -588,6 +606,7 @@ namespace NetLabor
             this.pbOke.Location = new System.Drawing.Point(560, 500);
             this.pbOke.Name = "pbOke";
             this.pbOke.Size = new System.Drawing.Size(100, 32);
+            this.pbOke.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pbOke.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pbOke.Click += new System.EventHandler(this.pbOke_Click);
             this.pbOke.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -712,6 +731,7 @@ namespace NetLabor
             this.pBoxLeadottElso.Location = new System.Drawing.Point(20, 500);
             this.pBoxLeadottElso.Name = "pBoxLeadottElso";
             this.pBoxLeadottElso.Size = new System.Drawing.Size(40, 32);
+            this.pBoxLeadottElso.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxLeadottElso.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxLeadottElso.Click += new System.EventHandler(this.pBoxLeadottElso_Click);
             this.pBoxLeadottElso.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -724,6 +744,7 @@ namespace NetLabor
             this.pBoxLeadottElozo.Location = new System.Drawing.Point(70, 500);
             this.pBoxLeadottElozo.Name = "pBoxLeadottElozo";
             this.pBoxLeadottElozo.Size = new System.Drawing.Size(40, 32);
+            this.pBoxLeadottElozo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxLeadottElozo.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxLeadottElozo.Click += new System.EventHandler(this.pBoxLeadottElozo_Click);
             this.pBoxLeadottElozo.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -736,6 +757,7 @@ namespace NetLabor
             this.pBoxLeadottKovetkezo.Location = new System.Drawing.Point(120, 500);
             this.pBoxLeadottKovetkezo.Name = "pBoxLeadottKovetkezo";
             this.pBoxLeadottKovetkezo.Size = new System.Drawing.Size(40, 32);
+            this.pBoxLeadottKovetkezo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxLeadottKovetkezo.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxLeadottKovetkezo.Click += new System.EventHandler(this.pBoxLeadottKovetkezo_Click);
             this.pBoxLeadottKovetkezo.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -748,6 +770,7 @@ namespace NetLabor
             this.pBoxLeadottUtolso.Location = new System.Drawing.Point(170, 500);
             this.pBoxLeadottUtolso.Name = "pBoxLeadottUtolso";
             this.pBoxLeadottUtolso.Size = new System.Drawing.Size(40, 32);
+            this.pBoxLeadottUtolso.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pBoxLeadottUtolso.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pBoxLeadottUtolso.Click += new System.EventHandler(this.pBoxLeadottUtolso_Click);
             this.pBoxLeadottUtolso.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);
@@ -761,6 +784,7 @@ namespace NetLabor
             this.pbLeadottTorles.Location = new System.Drawing.Point(560, 500);
             this.pbLeadottTorles.Name = "pbLeadottTorles";
             this.pbLeadottTorles.Size = new System.Drawing.Size(100, 32);
+            this.pbLeadottTorles.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pbLeadottTorles.MouseLeave += new System.EventHandler(this.gomb_MouseLeave);
             this.pbLeadottTorles.Click += new System.EventHandler(this.pbLeadottTorles_Click);
             this.pbLeadottTorles.MouseEnter += new System.EventHandler(this.gomb_MouseEnter);

@@ -763,7 +763,6 @@ namespace NetLabor
                                         // savedOrders. Otherwise the exception is swallowed and
                                         // maxSavedOrder stays unchanged.
                                         savedOrders.RemoveChild(oneOrder);
-                                        usOrders.CurrentValue = savedOrders.InnerXml;
                                         maxSavedOrder--;
                                     }
 
@@ -780,7 +779,8 @@ namespace NetLabor
                         }
                     }
 
-                    // Persists the changed order list to disk.
+                    // Persists the changed order list to disk, renumbered IDs included.
+                    usOrders.CurrentValue = savedOrders.InnerXml;
                     completedOrders.Write();
 
                     // After a delete the view jumps to the newest order. With no orders left, the
