@@ -396,7 +396,11 @@ namespace NetLabor
         {
             try
             {
-                System.Diagnostics.Process.Start(link);
+                // Mono does not hand an address to the desktop's browser itself; xdg-open does.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", link);
+                else
+                    System.Diagnostics.Process.Start(link);
             }
             catch (Exception exc)
             {
