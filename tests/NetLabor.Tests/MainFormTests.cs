@@ -104,6 +104,62 @@ namespace NetLabor.Tests
         }
 
         [Fact]
+        public void WindowButtonsMinimiseAndClose()
+        {
+            new Profil();
+            using (MainForm f = new MainForm())
+            {
+                // Without a window manager Mono reads the state back from the X server, so it is
+                // checked before the window is shown.
+                R.Call(f, "pBoxMinimalizalas_Click", f, EventArgs.Empty);
+                Assert.Equal(FormWindowState.Minimized, f.WindowState);
+                f.Show();
+                R.Call(f, "pBoxClose_Click", f, EventArgs.Empty);
+                Assert.True(f.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void TermsComeFromPartnerSettingsAndLinksOpenInTheBrowser()
+        {
+            new Profil();
+            string opened = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string browser = opened + ".sh";
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            using (MainForm f = new MainForm())
+            {
+                Assert.Equal("A kész képeket 3 munkanapon belül postán küldjük. A szállítási költség 990 Ft.", R.Get<TextBox>(f, "lbSzallitasiFeltetelek").Text);
+                R.Call(f, "llArInfo_LinkClicked", f, null);
+                R.Call(f, "sugoLink_LinkClicked", f, null);
+                R.Set(f, "extraInfo", "");
+                R.Call(f, "llArInfo_LinkClicked", f, null);
+                for (int i = 0; i < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 2); i++)
+                    System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(new[] { "http://labservice.example/arak.html", "http://labservice.example/fotorendeles/hasznalati_utmutato.ind" },
+                    File.ReadAllLines(opened).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public void ThankYouButtonLightsUpAndCloses()
+        {
+            using (tenkjuForm t = new tenkjuForm())
+            {
+                t.Show();
+                PictureBox ok = R.Get<PictureBox>(t, "pBoxOK");
+                R.Call(t, "gomb_MouseEnter", ok, EventArgs.Empty);
+                Assert.Same(ok.ErrorImage, ok.Image);
+                R.Call(t, "gomb_MouseLeave", ok, EventArgs.Empty);
+                Assert.Same(ok.InitialImage, ok.Image);
+                R.Call(t, "pBoxOK_Click", ok, EventArgs.Empty);
+                Assert.True(t.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void ConvertNameReplacesAccentsAndSymbols()
         {
             new Profil();

@@ -1,5 +1,9 @@
 using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.ComponentModel.Design.Serialization;
 using System.IO;
+using System.Reflection;
 using PrivateSettings;
 using Xunit;
 
@@ -71,6 +75,52 @@ namespace PrivateSettings.Tests
             c.Read();
             Assert.Equal("default", s.CurrentValue);
             Assert.Equal(1, read);
+        }
+
+        class Names : INameCreationService
+        {
+            public string CreateName(IContainer container, Type type)
+            {
+                return "ftpJelszo";
+            }
+
+            public bool IsValidName(string name)
+            {
+                return true;
+            }
+
+            public void ValidateName(string name)
+            {
+            }
+        }
+
+        class Context : ITypeDescriptorContext
+        {
+            public IDesignerHost Host;
+            public IContainer Container { get { return Host.Container; } }
+            public object Instance { get { return null; } }
+            public PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public bool OnComponentChanging() { return true; }
+            public void OnComponentChanged() { }
+            public object GetService(Type serviceType) { return Host.GetService(serviceType); }
+        }
+
+        [Fact]
+        public void DesignerEditorKeysANewSettingByItsName()
+        {
+            // A designer host as the forms designer gives one; Mono's CollectionEditor keeps the
+            // context of the edit in its "context" field.
+            ServiceContainer services = new ServiceContainer();
+            services.AddService(typeof(INameCreationService), new Names());
+            DesignSurface surface = new DesignSurface(services);
+            surface.BeginLoad(typeof(System.Windows.Forms.Form));
+            Type editorType = typeof(Setting).Assembly.GetType("PrivateSettings.Design.SettingCollectionEditor");
+            object editor = Activator.CreateInstance(editorType, typeof(SettingCollection));
+            typeof(CollectionEditor).GetField("context", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(editor, new Context { Host = (IDesignerHost)surface.GetService(typeof(IDesignerHost)) });
+
+            Setting s = (Setting)editorType.GetMethod("CreateInstance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { typeof(Setting) });
+            Assert.Equal("ftpJelszoKey", s.StorageKey);
         }
     }
 }
