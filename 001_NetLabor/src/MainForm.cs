@@ -388,7 +388,7 @@ namespace NetLabor
             {
                 page.Visible = page.Name == menuItem.Tag.ToString();
             }
-            if (pLeadott.Visible)
+            if (menuItem.Tag.ToString() == pLeadott.Name)
                 refreshLeadott();
         }
 
