@@ -144,7 +144,7 @@ namespace NetLabor.Tests
         }
 
         [Fact]
-        public void ThankYouButtonLightsUpAndCloses()
+        public void ThankYouButtonLightsUpSurvivesDragAndCloses()
         {
             using (tenkjuForm t = new tenkjuForm())
             {
@@ -154,6 +154,9 @@ namespace NetLabor.Tests
                 Assert.Same(ok.ErrorImage, ok.Image);
                 R.Call(t, "gomb_MouseLeave", ok, EventArgs.Empty);
                 Assert.Same(ok.InitialImage, ok.Image);
+                object region = R.Get<object>(t, "bitmapRegion1");
+                R.Call(t, "bitmapRegion1_MouseDown", region, new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+                Assert.True(t.Visible);
                 R.Call(t, "pBoxOK_Click", ok, EventArgs.Empty);
                 Assert.True(t.IsDisposed);
             }
