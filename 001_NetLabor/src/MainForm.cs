@@ -204,6 +204,7 @@ namespace NetLabor
                     changeClient.lTimer.Visible = true;
                     changeClient.timerAuto.Enabled = true;
                     DialogResult dr = changeClient.ShowDialog();
+                    changeClient.Dispose();
 
                     addToErrorLog("MKDIR MAIN:" + currentDir + newDir + " | " + exc.ToString(), false);
 

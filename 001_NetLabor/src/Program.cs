@@ -60,10 +60,9 @@ namespace NetLabor
                 else
                 {
                     MessageBox.Show("Nem találhatók a program használatához nélkülözhetetlen regisztrációs bejegyzések. Kérjük telepítse újra a programot!");
-                    // Application.Exit does not stop Main here; execution continues with an empty
-                    // programPath, so the settings copies below find no source file and do
-                    // nothing.
+                    // Application.Exit does not stop Main here, so Main returns itself.
                     Application.Exit();                    
+                    return;
                 }
                 // These assignments always override the log and thumbnail folders read from the
                 // registry, so only the install folder from the registry is actually used.
@@ -460,10 +459,10 @@ namespace NetLabor
 
         public static bool checkConnection2(RichTextBox statusz, bool rendeles)
         {
+            WebClient client = new WebClient();
             try
             {
                 byte[] connectionTestFile = new byte[1000];
-                WebClient client = new WebClient();
 
                 // Create a new WebProxy.
                 WebProxy myProxy = new WebProxy("http://labservice.example/", true);
@@ -546,6 +545,10 @@ namespace NetLabor
                 }
                 statusz.Refresh();
                 return false;
+            }
+            finally
+            {
+                client.Dispose();
             }
         }
     }

@@ -73,8 +73,7 @@ namespace PrivateSettings
 			}
 			set
 			{
-				// set to false
-				m_isolatedStorageFlag = false;
+				m_isolatedStorageFlag = value;
 			}
 		}
 
@@ -108,7 +107,7 @@ namespace PrivateSettings
 			}
 			set
 			{
-				m_summary = _Decrypt(value);
+				m_summary = value;
 			}
 		}
 		#endregion
@@ -135,6 +134,7 @@ namespace PrivateSettings
 			InitializeComponent();
 
 			m_coll = new SettingCollection();
+			m_fileName = "settings.xml";
 
 			// Use local files by default
 			// manually apply specific settings before use!
@@ -201,18 +201,9 @@ namespace PrivateSettings
 			{
 				_FireSettingWrite();
 
-				if (m_isolatedStorageFlag == true)
-				{
-					s = new IsolatedStorageFileStream(Path.GetFileName(m_fileName),
-													  FileMode.Create,
-													  FileAccess.Write);
-				}
-				else
-				{
-					s = File.Create(m_fileName);
-				}
-
-				writer = new XmlTextWriter(s, System.Text.Encoding.UTF8);
+				// build the document in memory, so a failure leaves the stored file untouched
+				MemoryStream buffer = new MemoryStream();
+				writer = new XmlTextWriter(buffer, System.Text.Encoding.UTF8);
 				writer.Formatting = Formatting.Indented;
 
 
@@ -267,12 +258,27 @@ namespace PrivateSettings
 
 				// write end document
 				writer.WriteEndDocument();
+				writer.Flush();
+
+				if (m_isolatedStorageFlag == true)
+				{
+					s = new IsolatedStorageFileStream(Path.GetFileName(m_fileName),
+													  FileMode.Create,
+													  FileAccess.Write);
+				}
+				else
+				{
+					s = File.Create(m_fileName);
+				}
+
+				// write xml file to persistent storage
+				buffer.WriteTo(s);
 			}
 			finally
 			{
 				if (writer != null)
 				{
-					// write xml file to persistent storage
+					// release the xml writer
 					writer.Flush();
 					writer.Close();
 				}
@@ -546,7 +552,9 @@ namespace PrivateSettings
 
 				// write decrypted content back into byte array
 				byte[] clearValueArray = new byte[encryptedValueArray.Length - 1];
-				cs.Read(clearValueArray, 0, clearValueArray.Length);
+				int read = 0, count;
+				while ((count = cs.Read(clearValueArray, read, clearValueArray.Length - read)) > 0)
+					read += count;
 
 
 				// convert unicode bytes to string

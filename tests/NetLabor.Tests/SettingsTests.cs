@@ -61,6 +61,11 @@ namespace PrivateSettings.Tests
             Setting user = Setting("ftpFelhasznaloKey", "");
             Container(false, user).Read();
             Assert.Equal("netlabor", user.CurrentValue);
+
+            // A write that fails on a setting without a key leaves the stored file as it was.
+            string stored = File.ReadAllText(File1);
+            Assert.Throws<FormatException>(() => Container(false, Setting("", "x"), user).Write());
+            Assert.Equal(stored, File.ReadAllText(File1));
         }
 
         [Fact]
@@ -75,6 +80,37 @@ namespace PrivateSettings.Tests
             c.Read();
             Assert.Equal("default", s.CurrentValue);
             Assert.Equal(1, read);
+        }
+
+        [Fact]
+        public void DesignerMadeContainerTakesItsProperties()
+        {
+            // As the forms designer makes it: through its IContainer, with FileName left at the default.
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                SettingContainer c = new SettingContainer(new System.ComponentModel.Container());
+                c.summary = "Leadott rendelések";
+                c.EncryptedStorage = false;
+                c.Settings.Add(Setting("aKey", "a"));
+                c.Write();
+                Assert.Equal("Leadott rendelések", c.summary);
+                Assert.Contains("currentValue=\"a\"", File.ReadAllText(Path.Combine(dir, "settings.xml")));
+
+                c.IsolatedStorage = true;
+                c.Settings[0].CurrentValue = "b";
+                c.Write();
+                c.Settings[0].CurrentValue = "";
+                c.Read();
+                Assert.Equal("b", c.Settings[0].CurrentValue);
+                Assert.Contains("currentValue=\"a\"", File.ReadAllText(Path.Combine(dir, "settings.xml")));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
         }
 
         class Names : INameCreationService
