@@ -3,8 +3,8 @@
 # HKCU\Software\FenbeTro.\NetLabor in Mono's registry), starts the stand-in servers and runs NetLabor.exe.
 set -e
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
-dotnet build "$ROOT/001_NetLabor/NetLabor.csproj" -v q -nologo
-INSTALL="$ROOT/001_NetLabor/bin/Debug/net48"
+dotnet build "$ROOT/NetLabor/NetLabor.csproj" -v q -nologo
+INSTALL="$ROOT/NetLabor/bin/Debug/net48"
 KEY="$HOME/.mono/registry/CurrentUser/software/fenbetro./netlabor"
 mkdir -p "$KEY"
 printf '<values>\n<value name="InstallFolder"\ntype="string">%s</value>\n</values>\n' "$INSTALL" > "$KEY/values.xml"
