@@ -7,9 +7,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using Alvas.Windows.Forms.ShapeForms;
-using ICSharpCode.SharpZipLib.Zip;
-
-using System.Web;
 
 using System.Xml;
 

@@ -2,14 +2,11 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Reflection;
-using System.Web;
 using System.Net;
 using System.IO;
 using System.IO.Compression;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Text;
 using Framework.Controls.ProgressBar;
-using BitmapManip;
 using System.Drawing;
 using System.Drawing.Printing;
 
