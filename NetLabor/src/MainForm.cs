@@ -932,7 +932,7 @@ namespace NetLabor
         {
             statuszWnd.rtbStatusz.Text += Path.GetFileName(remoteFile) + " feltöltése...\r\n";
             statuszWnd.progressBarFile.Position = 0;
-            statuszWnd.progressBarFile.PositionMax = (int)(new FileInfo(localFile).Length / 8192);
+            statuszWnd.progressBarFile.PositionMax = (int)(new FileInfo(localFile).Length / sFTP.TransferNotifyInterval);
             sFTP.UploadFile(localFile, remoteFile);
             statuszWnd.rtbStatusz.Text += "Sikeres.\r\n";
             statuszWnd.rtbStatusz.ScrollToCaret();

@@ -121,8 +121,7 @@ namespace NetLabor
                 writeLog("Thumbnail könyvtár: " + thumbPath);
                 writeLog("Alkalmazás indul...");
 
-                string v = System.Reflection.Assembly.GetExecutingAssembly().FullName;
-                writeLog("Program verzió:" + v);
+                writeLog("Program verzió:" + System.Reflection.Assembly.GetExecutingAssembly().FullName);
 
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
@@ -334,7 +333,7 @@ namespace NetLabor
         {
             try
             {
-                activeMenuTag = (sender as PictureBox).Tag.ToString().ToString();
+                activeMenuTag = (sender as PictureBox).Tag.ToString();
                 for (int i = 0; i < topMenu.Length; i++)
                 {
                     if (topMenu[i].Tag.ToString() != activeMenuTag)
@@ -405,7 +404,7 @@ namespace NetLabor
         {
             try
             {
-                activeMenuTag = (sender as PictureBox).Tag.ToString().ToString();
+                activeMenuTag = (sender as PictureBox).Tag.ToString();
                 for (int i = 0; i < topMenu.Length; i++)
                 {
                     topMenu[i].Image = topMenu[i].InitialImage;
@@ -459,7 +458,7 @@ namespace NetLabor
             WebClient client = new WebClient();
             try
             {
-                byte[] connectionTestFile = new byte[1000];
+                byte[] connectionTestFile;
 
                 // Create a new WebProxy.
                 WebProxy myProxy = new WebProxy("http://labservice.example/", true);

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace NetLabor
 {
 	/// <summary>
-	/// Description of Form3.
+	/// The thank-you dialog shown after an order is sent.
 	/// </summary>
 	public class tenkjuForm : System.Windows.Forms.Form
 	{

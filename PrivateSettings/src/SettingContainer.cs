@@ -445,7 +445,6 @@ namespace PrivateSettings
 
 
 			// Create a new Rijndael class to perform stream encryption with.
-			c_csp = null;
 			c_csp = new RijndaelManaged();
 
 			// set key and iv array for symmetric algorithm
@@ -504,8 +503,7 @@ namespace PrivateSettings
 
 
 				// convert to base64 string
-				string encryptedData = Convert.ToBase64String(encryptedArray);
-				return encryptedData;
+				return Convert.ToBase64String(encryptedArray);
 			}
 			finally
 			{
