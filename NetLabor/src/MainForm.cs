@@ -265,13 +265,13 @@ namespace NetLabor
         /// Returns the distinct InnerText values in order of first appearance. An invalid XPath
         /// yields an empty list rather than an exception.
         /// </summary>
-        private ArrayList getDistinctXmlValues(System.Xml.XmlNode node, string p)
+        private ArrayList getDistinctXmlValues(System.Xml.XmlNode node, string xpath)
         {
             ArrayList ret = new ArrayList();
 
             try
             {
-                XmlNodeList nodes = node.SelectNodes(p);
+                XmlNodeList nodes = node.SelectNodes(xpath);
                 if (nodes != null)
                 {
 
