@@ -88,7 +88,10 @@ namespace PrivateSettings.Tests
             // As the forms designer makes it: through its IContainer, with FileName left at the default.
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
             string cwd = Environment.CurrentDirectory;
+            string profile = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Environment.CurrentDirectory = dir;
+            // Mono keeps isolated storage under the profile: a fresh one, so no earlier run's file is read back.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
             try
             {
                 SettingContainer c = new SettingContainer(new System.ComponentModel.Container());
@@ -110,6 +113,8 @@ namespace PrivateSettings.Tests
             finally
             {
                 Environment.CurrentDirectory = cwd;
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", profile);
+                Directory.Delete(dir, true);
             }
         }
 
